@@ -30,8 +30,7 @@ public static class Host
         var words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
         if (words.Length == 0) return;
         var target = words.Length > 1 ? Engine.Objects.FirstOrDefault(o => o.name == words[1]) : null;
-        float number = 0;
-        bool numbered = float.TryParse(words[^1], NumberStyles.Float, CultureInfo.InvariantCulture, out number);
+        bool numbered = float.TryParse(words[^1], NumberStyles.Float, CultureInfo.InvariantCulture, out float number);
         Button held = null;
         int frames = 1;
         if (words[0] == "show") Show();
@@ -59,7 +58,7 @@ public static class Host
 
     static void Run()
     {
-        var bonus = new GameObject("Bonus").AddComponent<StartingBonus>();
+        new GameObject("Bonus").AddComponent<StartingBonus>();
         var hero = new GameObject("Hero");
         hero.transform.position = new Vector3(0, 0.5f, 0);
         var skins = hero.AddComponent<mater>();

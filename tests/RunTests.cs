@@ -24,7 +24,7 @@ public class RunTests : Session
     public void FallingScoresAPointAndSpawnsARowEveryFiveUnits()
     {
         Cursor.visible = true;
-        Play("move Hero -12");
+        Play("move Hero -14");
         Assert.Equal("0", Text("ScoreText"));
         Play("wait 0.05");
         Assert.Equal("2", Text("ScoreText"));
@@ -32,7 +32,7 @@ public class RunTests : Session
         Assert.False(Cursor.visible);
         var rows = Engine.Objects.Where(o => o.name.EndsWith("(Clone)")).ToList();
         Assert.NotEmpty(rows);
-        Assert.All(rows, o => Assert.Contains(o.transform.position.y, new[] { -19.5f, -32f }));
+        Assert.All(rows, o => Assert.Contains(o.transform.position.y, new[] { -19.5f, -34f }));
         Play("touch Hero Dead", "wait 0.05");
         Assert.Equal("2", Text("BestText"));
     }

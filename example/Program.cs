@@ -89,11 +89,10 @@ public static class Host
         rows.SpawnPoint = spawnPoint;
 
         var background = new GameObject("Background");
-        background.AddComponent<Renderer>();
         var backgrounds = background.AddComponent<backmater>();
         backgrounds.BackgroundObject = background;
         Fill(backgrounds, "BackgroundMaterial", 1, name => new Material(name));
-        background.GetComponent<Renderer>().material = backgrounds.BackgroundMaterial1;
+        background.AddComponent<Renderer>().material = backgrounds.BackgroundMaterial1;
 
         var starter = new GameObject("Starter").AddComponent<LevelStarter>();
         starter.StartButton = Panel("StartButton", true);

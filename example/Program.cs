@@ -24,7 +24,8 @@ public static class Host
         Engine.Load(0);
     }
 
-    // Carries out one command, then runs one frame (wait runs 60 to a second).
+    // Carries out one command, then runs one frame (wait, or press with seconds, runs 60 to a second);
+    // a press then lets go of the button for a frame.
     public static void Do(string line)
     {
         var words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
@@ -40,10 +41,12 @@ public static class Host
         else if (words[0] == "on" || words[0] == "off") target.SetActive(words[0] == "on");
         else if (words[0] == "move" && numbered) target.transform.position = new Vector3(target.transform.position.x, number, target.transform.position.z);
         else if (words[0] == "touch" && words.Length == 3) target.SendMessage("OnTriggerEnter", Asset(words[2]).AddComponent<Collider>());
-        else if (words[0] == "press" && (held = target.GetComponent<Button>()) != null) held.Press();
+        else if (words[0] == "press" && (held = target.GetComponent<Button>()) != null) { held.Press(); if (numbered) frames = (int)Math.Round(number * Engine.FrameRate); }
         else Console.WriteLine("unknown command: " + line);
         for (int i = 0; i < frames; i++) Engine.Frame();
-        held?.Release();
+        if (held == null) return;
+        held.Release();
+        Engine.Frame();
     }
 
     static void Show()

@@ -16,8 +16,9 @@ public class PauseToggle : MonoBehaviour
     void Update()
     {
         // A press is read as the Image showing its pressed sprite, which needs sprite-swap
-        // transitions. The state flips on every frame the button is held.
-        if (LeftButton.GetComponent<Image>().overrideSprite == LeftButton.GetComponent<Button>().spriteState.pressedSprite || RightButton.GetComponent<Image>().overrideSprite == RightButton.GetComponent<Button>().spriteState.pressedSprite)
+        // transitions. The state flips once, on the frame the press starts; c is 1 while held.
+        bool held = LeftButton.GetComponent<Image>().overrideSprite == LeftButton.GetComponent<Button>().spriteState.pressedSprite || RightButton.GetComponent<Image>().overrideSprite == RightButton.GetComponent<Button>().spriteState.pressedSprite;
+        if (held && c == 0)
         {
             if (!isPaused)
             {
@@ -30,6 +31,7 @@ public class PauseToggle : MonoBehaviour
             }
 
         }
+        c = held ? 1 : 0;
         
 
         if (isPaused)

@@ -77,6 +77,8 @@ public class RunTests : Session
         Play("press RightButton");
         Assert.False(Shown("PauseMenu"));
         Assert.Equal(1f, Time.timeScale);
+        Play("press LeftButton 0.1");
+        Assert.Equal(0f, Time.timeScale);
     }
 
     [Fact]

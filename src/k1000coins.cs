@@ -15,10 +15,12 @@ public class k1000coins : MonoBehaviour
     {
         if (AdButton.GetComponent<Image>().overrideSprite == AdButton.GetComponent<Button>().spriteState.pressedSprite)
         {
-            // hasRewarded resets only when the scene reloads, so coins are granted once per load.
-            if(Advertisement.IsReady("video")&& hasRewarded == 0){
-Advertisement.Show("rewardedVideo");
-PlayerPrefs.SetInt("coins", PlayerPrefs.GetInt("coins") + 1000);
+            // hasRewarded resets only when the scene reloads, so the ad is shown once per load, and
+            // pays only if it is watched to the end.
+            if(Advertisement.IsReady("rewardedVideo")&& hasRewarded == 0){
+Advertisement.Show("rewardedVideo", new ShowOptions { resultCallback = result => {
+if (result == ShowResult.Finished) PlayerPrefs.SetInt("coins", PlayerPrefs.GetInt("coins") + 1000);
+} });
 hasRewarded = 1;
 // Hiding the panel and button blocks further presses.
 PanelObject.SetActive(false);

@@ -1,6 +1,7 @@
 // Stand-in for the engine's UI, text and ad packages, not those packages: only the members that
 // the scripts in src/ and the example host call.
 using System;
+using System.Collections.Generic;
 
 namespace UnityEngine.UI
 {
@@ -42,10 +43,28 @@ namespace TMPro
 
 namespace UnityEngine.Advertisements
 {
-    // There is no ad network: an ad is always ready, and showing one writes a line.
+    public enum ShowResult { Failed, Skipped, Finished }
+
+    public class ShowOptions
+    {
+        public Action<ShowResult> resultCallback;
+    }
+
+    // There is no ad network: the placements in Ready have an ad, showing one writes a line, and the
+    // player watches it to the end unless a test sets Outcome.
     public static class Advertisement
     {
-        public static bool IsReady(string placementId) => true;
-        public static void Show(string placementId) => Console.WriteLine("ad shown: " + placementId);
+        public static List<string> Ready = new List<string> { "video", "rewardedVideo" };
+        public static ShowResult Outcome = ShowResult.Finished;
+
+        public static bool IsReady(string placementId) => Ready.Contains(placementId);
+        public static void Show(string placementId) => Show(placementId, new ShowOptions());
+
+        public static void Show(string placementId, ShowOptions options)
+        {
+            if (!IsReady(placementId)) { options.resultCallback?.Invoke(ShowResult.Failed); return; }
+            Console.WriteLine("ad shown: " + placementId);
+            options.resultCallback?.Invoke(Outcome);
+        }
     }
 }

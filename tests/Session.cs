@@ -1,7 +1,9 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using TMPro;
 using UnityEngine;
+using UnityEngine.Advertisements;
 using Xunit;
 
 // The engine's state is static, so the tests run one at a time.
@@ -13,6 +15,8 @@ public abstract class Session
     protected Session()
     {
         PlayerPrefs.DeleteAll();
+        Advertisement.Ready = new List<string> { "video", "rewardedVideo" };
+        Advertisement.Outcome = ShowResult.Finished;
         Host.Start();
     }
 

@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.Advertisements;
 using Xunit;
 
 // Each test enters the shop with the welcome bonus of 5000 coins.
@@ -77,6 +78,18 @@ public class ShopTests : Session
         Assert.Equal("ad shown: rewardedVideo", Printed("press AdButton", "press AdButton").Trim());
         Assert.Equal(6000, PlayerPrefs.GetInt("coins"));
         Assert.False(Shown("AdButton") || Shown("PanelObject"));
+    }
+
+    [Fact]
+    public void TheRewardedAdPaysNothingWhenItIsNotReadyOrIsSkipped()
+    {
+        Advertisement.Ready.Remove("rewardedVideo");
+        Assert.Equal("", Printed("press AdButton"));
+        Assert.True(Shown("AdButton"));
+        Advertisement.Ready.Add("rewardedVideo");
+        Advertisement.Outcome = ShowResult.Skipped;
+        Assert.Equal("ad shown: rewardedVideo", Printed("press AdButton").Trim());
+        Assert.Equal(5000, PlayerPrefs.GetInt("coins"));
     }
 
     [Fact]

@@ -12,11 +12,9 @@ public class backmater : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        // The key written here is "b1", not "bavibor". A missing "bavibor" therefore stays
-        // missing, and GetInt then returns 0.
         if (!PlayerPrefs.HasKey("bavibor"))//если раньше она не сохранялась, то
         {
-            PlayerPrefs.SetInt("b1", 1);
+            PlayerPrefs.SetInt("bavibor", 1);
 
         }
         // Codes 1 to 15 select BackgroundMaterial1 to BackgroundMaterial15. With 0 or any other

@@ -12,10 +12,9 @@ public class mater : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        // The key written here is "b1", so a missing "vibor" stays missing and reads as 0.
         if (!PlayerPrefs.HasKey("vibor"))//если раньше она не сохранялась, то
         {
-            PlayerPrefs.SetInt("b1", 1);
+            PlayerPrefs.SetInt("vibor", 1);
 
         }
         // Codes 1 to 15 select Material1 to Material15. Any other value, including 0, keeps the

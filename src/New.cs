@@ -11,7 +11,7 @@ public class New : MonoBehaviour
     /// </summary>
     public int Score = -1;
     public GameObject TotalLabel;
-    int k = 0;
+    int nextPointHeight = 0;
     private void Start()
     {
   HERO = gameObject;
@@ -30,10 +30,10 @@ public class New : MonoBehaviour
 
         // One point and one spawn for every 5 units fallen, at most one per frame. Reaching y -12
         // passes 0, -5 and -10, taking Score from -1 to 2.
-        if (transform.position.y< k)
+        if (transform.position.y< nextPointHeight)
         {
             Score++;
-            k -=5;
+            nextPointHeight -=5;
             spawn.gameObject.GetComponent<spawn>().Spawn();
             ScoreText.GetComponent<TextMeshProUGUI>().SetText("" + Score);
 

@@ -11,14 +11,14 @@ public class PauseToggle : MonoBehaviour
 
     public Button LeftButton;
     public Button RightButton;
-    int c;
+    int wasHeld;
     // Update is called once per frame
     void Update()
     {
         // A press is read as the Image showing its pressed sprite, which needs sprite-swap
-        // transitions. The state flips once, on the frame the press starts; c is 1 while held.
+        // transitions. The state flips once, on the frame the press starts; wasHeld is 1 while held.
         bool held = LeftButton.GetComponent<Image>().overrideSprite == LeftButton.GetComponent<Button>().spriteState.pressedSprite || RightButton.GetComponent<Image>().overrideSprite == RightButton.GetComponent<Button>().spriteState.pressedSprite;
-        if (held && c == 0)
+        if (held && wasHeld == 0)
         {
             if (!isPaused)
             {
@@ -31,7 +31,7 @@ public class PauseToggle : MonoBehaviour
             }
 
         }
-        c = held ? 1 : 0;
+        wasHeld = held ? 1 : 0;
         
 
         if (isPaused)

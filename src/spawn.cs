@@ -12,13 +12,13 @@ public class spawn : MonoBehaviour
         System.Random rnd = new System.Random();
         for (int i = 0; i < 10; i++)
         {
-            // The upper bound is exclusive, so q is 1 or 2.
-            int q = rnd.Next(1, 3);
+            // The upper bound is exclusive, so roll is 1 or 2.
+            int roll = rnd.Next(1, 3);
             // A column gets a prefab only if the previous roll was 1. Column 0 uses priv left over
             // from the last call.
             if (priv == 1)
             {
-                switch (q)
+                switch (roll)
                 {
                     case 1:
                         // Ten columns 2 units apart, at x offsets 0 to 18.
@@ -35,7 +35,7 @@ public class spawn : MonoBehaviour
                 priv = 1;
 
             }
-            priv = q;
+            priv = roll;
         }
     }
 }

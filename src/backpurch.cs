@@ -6,7 +6,7 @@ using TMPro;
 public class backpurch : MonoBehaviour
 {
     /// <summary>
-    /// Button n pairs with key "ba" + n, from 2 to 15. Skin 1 has no button because it is owned
+    /// Button n pairs with key "ba" + n, from 2 to 15. Background 1 has no button because it is owned
     /// from the start.
     /// </summary>
     public Button ShopButton2, ShopButton3, ShopButton4, ShopButton5, ShopButton6, ShopButton7, ShopButton8, ShopButton9, ShopButton10, ShopButton11, ShopButton12, ShopButton13, ShopButton14, ShopButton15;
@@ -16,7 +16,7 @@ public class backpurch : MonoBehaviour
         // means owned, 0 means not yet bought.
         if (!PlayerPrefs.HasKey("ba1"))//если раньше она не сохранялась, то
         {
-            // Skin 1 is the only one that starts as owned.
+            // Background 1 is the only one that starts as owned.
             PlayerPrefs.SetInt("ba1", 1);//устанавливаем  переменную
         }
         if (!PlayerPrefs.HasKey("ba2"))//если раньше она не сохранялась, то
@@ -83,7 +83,7 @@ public class backpurch : MonoBehaviour
     /// </summary>
     private void Update()
     {
-        // Prices by tier: skins 2-3 cost 500, 4-6 cost 1000, 7-9 cost 1500, 10-12 cost 3000, 13-15
+        // Prices by tier: backgrounds 2-3 cost 500, 4-6 cost 1000, 7-9 cost 1500, 10-12 cost 3000, 13-15
         // cost 5000. Each threshold is one below its price, so it means "at least the price".
         if (PlayerPrefs.GetInt("coins") > 499)
         {
@@ -91,7 +91,7 @@ public class backpurch : MonoBehaviour
             // because the flag is set before the charge.
             if (ShopButton2.GetComponent<Image>().overrideSprite == ShopButton2.GetComponent<Button>().spriteState.pressedSprite && PlayerPrefs.GetInt("ba2") == 0)
             {
-                // Example: with 720 coins, buying skin 2 leaves 220 and sets "ba2" to 1.
+                // Example: with 720 coins, buying background 2 leaves 220 and sets "ba2" to 1.
                 PlayerPrefs.SetInt("ba2", 1);
                 PlayerPrefs.SetInt("coins", (PlayerPrefs.GetInt("coins") - 500));
             }

@@ -33,15 +33,15 @@ public static class Host
         var target = words.Length > 1 ? Engine.Objects.FirstOrDefault(o => o.name == words[1]) : null;
         bool numbered = float.TryParse(words[^1], NumberStyles.Float, CultureInfo.InvariantCulture, out float number);
         Button held = null;
-        int frames = 1;
+        int frames = 1, timed = (int)Math.Round(number * Engine.FrameRate);
         if (words[0] == "show") Show();
-        else if (words[0] == "wait" && numbered) frames = (int)Math.Round(number * Engine.FrameRate);
+        else if (words[0] == "wait" && numbered) frames = timed;
         else if (words[0] == "wait" || words.Length < 2) Console.WriteLine("unknown command: " + line);
         else if (target == null) Console.WriteLine("no object " + words[1] + " in scene " + Engine.SceneIndex);
         else if (words[0] == "on" || words[0] == "off") target.SetActive(words[0] == "on");
         else if (words[0] == "move" && numbered) target.transform.position = new Vector3(target.transform.position.x, number, target.transform.position.z);
         else if (words[0] == "touch" && words.Length == 3) target.SendMessage("OnTriggerEnter", Asset(words[2]).AddComponent<Collider>());
-        else if (words[0] == "press" && (held = target.GetComponent<Button>()) != null) { held.Press(); if (numbered) frames = (int)Math.Round(number * Engine.FrameRate); }
+        else if (words[0] == "press" && (held = target.GetComponent<Button>()) != null) { held.Press(); if (numbered) frames = timed; }
         else Console.WriteLine("unknown command: " + line);
         for (int i = 0; i < frames; i++) Engine.Frame();
         if (held == null) return;
